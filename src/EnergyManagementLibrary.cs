@@ -115,11 +115,8 @@ namespace Evritra.EnergyManagement
         [DllImport("EvritraSDKEmSubSystem.dll", EntryPoint = "AdjustSoundByOneStep")]
         public static extern void AdjustSoundByOneStep(bool isUp);
 
-        /// <summary>
-        /// The second argument is passed to the brightness entry point, despite its name.
-        /// </summary>
         [DllImport("EvritraSDKEmSubSystem.dll", EntryPoint = "AdjustBrightness")]
-        public static extern void AdjustBrightness(bool showOSD, int volume);
+        public static extern void AdjustBrightness(bool showOSD, int brightness);
 
         /// <summary>
         /// The bool is marshalled with the default Win32 BOOL layout, like every other bool

@@ -122,9 +122,9 @@ void AdjustSoundByOneStep(int isUp)
     StoreLevel(VOLUME, values[VOLUME] + (isUp ? STEP : -STEP), 0);
 }
 
-void AdjustBrightness(int showOSD, int volume)
+void AdjustBrightness(int showOSD, int brightness)
 {
-    StoreLevel(BRIGHTNESS, volume, showOSD);
+    StoreLevel(BRIGHTNESS, brightness, showOSD);
 }
 
 void AdjustBrightnessByOneStep(int isUp)
